@@ -169,11 +169,11 @@ public class Form1Tests
     }
 
     // Types the credentials, clicks Run and waits until the form is unlocked; returns the progress rows.
-    Control[] Run(Form1 form, Action afterLoad = null)
+    Control[] Run(Form1 form, Action beforeRun = null)
     {
         Find(form, "tb_nick").Text = "jan";
         Find(form, "tb_pass").Text = "heslo";
-        afterLoad?.Invoke();
+        beforeRun?.Invoke();
         ((Button)Find(form, "btn_run")).PerformClick();
         Assert.False(Find(form, "gb_credentials").Enabled);
         Pump(() => Find(form, "btn_run").Enabled, 60);
