@@ -28,7 +28,7 @@ public class Form1Tests
         Directory.CreateDirectory(state);
     }
 
-    // Opens the window on the given interfaces (admin state, state, type, name) and waits until the list is loaded.
+    // Opens the window on the given interfaces ("admin state type name", "_" for a space in the name) and waits until the list is loaded.
     Form1 Open(params string[] interfaces)
     {
         File.WriteAllText(Path.Combine(state, "interfaces"), string.Join("", interfaces.Select(i => i.Replace(' ', '\t').Replace('_', ' ') + "\n")));
