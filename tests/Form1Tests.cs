@@ -199,6 +199,9 @@ public class Form1Tests
         Assert.Equal("heslo", credentials.GetElementsByTagName("MsChapV2:Password")[0].InnerText);
         Assert.Equal("Ethernet", File.ReadAllText(Path.Combine(state, "reconnects")).Trim());
         Assert.Empty(Directory.GetFiles(Temp, "*.xml"));
+        // On a Czech Windows netsh's replies are in Czech.
+        File.WriteAllText(Path.Combine(state, "language"), "cs");
+        Assert.All(Run(form), row => Assert.Equal(Color.Green, row.ForeColor));
         form.Dispose();
     }
 

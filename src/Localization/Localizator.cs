@@ -23,9 +23,9 @@ namespace Localization
             locale_default_texts.Clear();
             foreach (string loc_item in all_locale_text)
             {
-                // Only the part before a second "=" is kept, so "a=b=c" stores "b" under "a".
+                // The text is all after the first "=", so "a=b=c" stores "b=c" under "a".
                 // Lines without "=" are skipped.
-                String[] loc_item_o = System.Text.RegularExpressions.Regex.Split(loc_item, "=");
+                String[] loc_item_o = loc_item.Split(new char[] { '=' }, 2);
                 if (loc_item_o.Length > 1)
                     locale_default_texts.Add(loc_item_o[0], loc_item_o[1]); //add to Locale.default_locale_text
             }
@@ -40,8 +40,6 @@ namespace Localization
 
             try
             {
-                // This is set before loading, so it keeps the new value even when loading fails.
-                actual_locale = locale;
                 locales = LAN_802._1x_configurator.Properties.Resources.ResourceManager.GetString("locale_" + locale);
 
                 if (locale_texts == null)
@@ -50,15 +48,16 @@ namespace Localization
                 }
 
                 String[] all_locale_text = System.Text.RegularExpressions.Regex.Split(locales, "\r\n");
-                // If loading fails after this point, the texts already read stay loaded and the
-                // method returns false.
-                locale_texts.Clear();
+                // The texts are read aside and take the place of the old ones only when all are read.
+                System.Collections.Generic.Dictionary<string, string> texts = new System.Collections.Generic.Dictionary<string, string>();
                 foreach (string loc_item in all_locale_text)
                 {
-                    String[] loc_item_o = System.Text.RegularExpressions.Regex.Split(loc_item, "=");
+                    String[] loc_item_o = loc_item.Split(new char[] { '=' }, 2);
                     if (loc_item_o.Length > 1)
-                        locale_texts.Add(loc_item_o[0], loc_item_o[1]);
+                        texts.Add(loc_item_o[0], loc_item_o[1]);
                 }
+                locale_texts = texts;
+                actual_locale = locale;
                 return true;
             }
             catch (Exception)

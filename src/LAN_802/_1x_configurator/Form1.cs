@@ -230,7 +230,7 @@ namespace LAN_802._1x_configurator
                                     statusBox.UpdateItem(0, localizator.LocaleGet("statusSettingService"), 1);
                                 }));
 
-                                RunInCMD("sc config dot3svc start=auto");
+                                RunInCMD("sc config dot3svc start= auto");
                             }
 
                             if (RunInCMD("sc query \"dot3svc\" | find \"RUNNING\"").Contains("RUNNING"))
@@ -335,12 +335,12 @@ namespace LAN_802._1x_configurator
                                 file.WriteLine(Properties.Resources.EthernetProfile);
                             }
 
-                            string result = RunInCMD("netsh lan add profile filename=\"" + ethernetProfilePath + "\" interface=\"" + interfaceName + "\"");
+                            string result = RunInCMD("netsh lan add profile filename=\"" + ethernetProfilePath + "\" interface=\"" + interfaceName + "\" && echo successfully");
 
                             statusType = 2;
                             statusTextKey = "statusOKEthernetProfile";
-                            // Success is judged by the English word "successfully" in netsh
-                            // output.
+                            // netsh answers in the language of Windows, so cmd echoes "successfully"
+                            // only when netsh exits with success.
                             if (!result.Contains("successfully"))
                             {
                                 statusType = 3;
@@ -395,7 +395,7 @@ namespace LAN_802._1x_configurator
                             Thread.Sleep(3000);
 
                             // Stores the credentials for all users of the machine.
-                            string output2 = RunInCMD("netsh lan set eapuserdata filename=\"" + eapCredentialsPath + "\" allusers = yes interface=\"" + interfaceName + "\"");
+                            string output2 = RunInCMD("netsh lan set eapuserdata filename=\"" + eapCredentialsPath + "\" allusers = yes interface=\"" + interfaceName + "\" && echo successfully");
 
                             statusType = 2;
                             statusTextKey = "statusOKEapCredentials";
