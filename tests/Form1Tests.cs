@@ -57,7 +57,7 @@ public class Form1Tests
         var form = Open("Enabled Connected Dedicated Ethernet");
         Assert.Equal("Spustit nastavení", Find(form, "btn_run").Text);
         Assert.Equal("Uživatelské údaje", Find(form, "gb_credentials").Text);
-        Assert.Equal("V průběhu procesu nastavování se může zobrazit " + Environment.NewLine + "dialog na zadání údajů, tento dialog ignorujte.", Find(form, "label1").Text);
+        Assert.Equal("V průběhu procesu nastavování se může zobrazit " + Environment.NewLine + "dialog na zadání údajů, tento dialog ignorujte.", Find(form, "lb_info").Text);
         var localizator = new Localizator();
         localizator.LocaleDefault_get();
         Assert.True(localizator.LocaleChange("cs-CZ"));
@@ -132,8 +132,8 @@ public class Form1Tests
             about = Application.OpenForms.OfType<About>().Single();
             ((Button)about.Controls.Find("btn_ok", false).Single()).PerformClick();
         }));
-        typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Find(form, "label4"), new object[] { EventArgs.Empty });
-        Assert.Contains(about.Controls.Cast<Control>(), c => c.Text == Find(form, "label4").Text);
+        typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Find(form, "lb_copyright"), new object[] { EventArgs.Empty });
+        Assert.Contains(about.Controls.Cast<Control>(), c => c.Text == Find(form, "lb_copyright").Text);
         Assert.False(about.Visible);
         form.Dispose();
     }

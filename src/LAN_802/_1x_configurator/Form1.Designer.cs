@@ -23,17 +23,17 @@ namespace LAN_802._1x_configurator
             this.tb_nick = new System.Windows.Forms.TextBox();
             this.tb_pass = new System.Windows.Forms.TextBox();
             this.lb_password = new System.Windows.Forms.Label();
-            this.label4 = new System.Windows.Forms.Label();
+            this.lb_copyright = new System.Windows.Forms.Label();
             this.cb_advancedSettings = new System.Windows.Forms.CheckBox();
             this.gb_Advanced = new System.Windows.Forms.GroupBox();
             this.tb_domain = new System.Windows.Forms.TextBox();
             this.lb_domain = new System.Windows.Forms.Label();
             this.gb_credentials = new System.Windows.Forms.GroupBox();
             this.chb_ShowPw = new System.Windows.Forms.CheckBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lb_info = new System.Windows.Forms.Label();
             this.gb_Progress = new System.Windows.Forms.GroupBox();
             this.preLoader = new System.Windows.Forms.Panel();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lb_preloader = new System.Windows.Forms.Label();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.gb_Advanced.SuspendLayout();
@@ -71,7 +71,7 @@ namespace LAN_802._1x_configurator
             this.btn_run.TabIndex = 2;
             this.btn_run.Text = "Spustit nastavení";
             this.btn_run.UseVisualStyleBackColor = true;
-            this.btn_run.Click += new System.EventHandler(this.button2_Click);
+            this.btn_run.Click += new System.EventHandler(this.btn_run_Click);
             // 
             // lb_username
             // 
@@ -108,18 +108,18 @@ namespace LAN_802._1x_configurator
             this.lb_password.TabIndex = 7;
             this.lb_password.Text = "Heslo:";
             // 
-            // label4
+            // lb_copyright
             // 
-            this.label4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.label4.AutoSize = true;
-            this.label4.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.label4.Location = new System.Drawing.Point(78, 243);
-            this.label4.Name = "label4";
-            this.label4.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.label4.Size = new System.Drawing.Size(211, 13);
-            this.label4.TabIndex = 9;
-            this.label4.Text = "© zendavik 2019, v. 1.1.2, www.zendavik.example";
-            this.label4.Click += new System.EventHandler(this.label4_Click);
+            this.lb_copyright.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lb_copyright.AutoSize = true;
+            this.lb_copyright.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lb_copyright.Location = new System.Drawing.Point(78, 243);
+            this.lb_copyright.Name = "lb_copyright";
+            this.lb_copyright.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.lb_copyright.Size = new System.Drawing.Size(211, 13);
+            this.lb_copyright.TabIndex = 9;
+            this.lb_copyright.Text = "© zendavik 2019, v. 1.1.2, www.zendavik.example";
+            this.lb_copyright.Click += new System.EventHandler(this.lb_copyright_Click);
             // 
             // cb_advancedSettings
             // 
@@ -130,7 +130,7 @@ namespace LAN_802._1x_configurator
             this.cb_advancedSettings.TabIndex = 3;
             this.cb_advancedSettings.Text = "Pokročílé nastavení";
             this.cb_advancedSettings.UseVisualStyleBackColor = true;
-            this.cb_advancedSettings.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.cb_advancedSettings.CheckedChanged += new System.EventHandler(this.cb_advancedSettings_CheckedChanged);
             // 
             // gb_Advanced
             // 
@@ -165,7 +165,7 @@ namespace LAN_802._1x_configurator
             // gb_credentials
             // 
             this.gb_credentials.Controls.Add(this.chb_ShowPw);
-            this.gb_credentials.Controls.Add(this.label1);
+            this.gb_credentials.Controls.Add(this.lb_info);
             this.gb_credentials.Controls.Add(this.lb_username);
             this.gb_credentials.Controls.Add(this.tb_nick);
             this.gb_credentials.Controls.Add(this.lb_password);
@@ -188,14 +188,14 @@ namespace LAN_802._1x_configurator
             this.chb_ShowPw.UseVisualStyleBackColor = true;
             this.chb_ShowPw.CheckedChanged += new System.EventHandler(this.chb_ShowPw_CheckedChanged);
             // 
-            // label1
+            // lb_info
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(10, 114);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(244, 26);
-            this.label1.TabIndex = 19;
-            this.label1.Text = "V průběhu procesu nastavování se může zobrazit \r\ndialog na zadání údajů, tento dialog ignorujte.";
+            this.lb_info.AutoSize = true;
+            this.lb_info.Location = new System.Drawing.Point(10, 114);
+            this.lb_info.Name = "lb_info";
+            this.lb_info.Size = new System.Drawing.Size(244, 26);
+            this.lb_info.TabIndex = 19;
+            this.lb_info.Text = "V průběhu procesu nastavování se může zobrazit \r\ndialog na zadání údajů, tento dialog ignorujte.";
             // 
             // gb_Progress
             // 
@@ -208,7 +208,7 @@ namespace LAN_802._1x_configurator
             // 
             // preLoader
             // 
-            this.preLoader.Controls.Add(this.label2);
+            this.preLoader.Controls.Add(this.lb_preloader);
             this.preLoader.Controls.Add(this.pictureBox1);
             this.preLoader.Controls.Add(this.pictureBox2);
             this.preLoader.Location = new System.Drawing.Point(9, 12);
@@ -216,15 +216,15 @@ namespace LAN_802._1x_configurator
             this.preLoader.Size = new System.Drawing.Size(275, 246);
             this.preLoader.TabIndex = 20;
             // 
-            // label2
+            // lb_preloader
             // 
-            this.label2.AutoSize = true;
-            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 238);
-            this.label2.Location = new System.Drawing.Point(16, 164);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(242, 16);
-            this.label2.TabIndex = 21;
-            this.label2.Text = "Probíhá načítání, čekejte prosím...";
+            this.lb_preloader.AutoSize = true;
+            this.lb_preloader.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 238);
+            this.lb_preloader.Location = new System.Drawing.Point(16, 164);
+            this.lb_preloader.Name = "lb_preloader";
+            this.lb_preloader.Size = new System.Drawing.Size(242, 16);
+            this.lb_preloader.TabIndex = 21;
+            this.lb_preloader.Text = "Probíhá načítání, čekejte prosím...";
             // 
             // pictureBox1
             // 
@@ -252,7 +252,7 @@ namespace LAN_802._1x_configurator
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(290, 263);
             this.Controls.Add(this.gb_credentials);
-            this.Controls.Add(this.label4);
+            this.Controls.Add(this.lb_copyright);
             this.Controls.Add(this.gb_Progress);
             this.Controls.Add(this.gb_Advanced);
             this.Controls.Add(this.cb_advancedSettings);
@@ -286,13 +286,13 @@ namespace LAN_802._1x_configurator
         private System.Windows.Forms.TextBox tb_nick;
         private System.Windows.Forms.TextBox tb_pass;
         private System.Windows.Forms.Label lb_password;
-        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label lb_copyright;
         private System.Windows.Forms.CheckBox cb_advancedSettings;
         private System.Windows.Forms.GroupBox gb_Advanced;
         private System.Windows.Forms.TextBox tb_domain;
         private System.Windows.Forms.Label lb_domain;
         private System.Windows.Forms.GroupBox gb_credentials;
         private System.Windows.Forms.GroupBox gb_Progress;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lb_info;
     }
 }

@@ -43,7 +43,7 @@ namespace LAN_802._1x_configurator
          */
         void LoadInitLocalization()
         {
-            label2.Text = localizator.LocaleGet("preloaderText");
+            lb_preloader.Text = localizator.LocaleGet("preloaderText");
             gb_credentials.Text = localizator.LocaleGet("credentials");
 
             lb_interface.Text = localizator.LocaleGet("interface");
@@ -57,12 +57,12 @@ namespace LAN_802._1x_configurator
 
             gb_Progress.Text = localizator.LocaleGet("actualProgress");
 
-            label1.Text = localizator.LocaleGet("infoText1", new string[] { Environment.NewLine });
+            lb_info.Text = localizator.LocaleGet("infoText1", new string[] { Environment.NewLine });
             chb_ShowPw.Text = localizator.LocaleGet("show");
         }
 
         private Panel preLoader;
-        private Label label2;
+        private Label lb_preloader;
         private PictureBox pictureBox1;
         private PictureBox pictureBox2;
         private CheckBox chb_ShowPw;
@@ -491,7 +491,7 @@ namespace LAN_802._1x_configurator
         /**
          * Tlačítko "Spustit nastavení"
          */
-        private void button2_Click(object sender, EventArgs e)
+        private void btn_run_Click(object sender, EventArgs e)
         {
             // A run needs a selected interface; otherwise a warning appears and the advanced panel
             // opens so one can be picked.
@@ -534,13 +534,13 @@ namespace LAN_802._1x_configurator
             Application.Exit();
         }
 
-        private void label4_Click(object sender, EventArgs e)
+        private void lb_copyright_Click(object sender, EventArgs e)
         {
             About aboutDlg = new About();
             aboutDlg.ShowDialog();
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void cb_advancedSettings_CheckedChanged(object sender, EventArgs e)
         {
             if (((CheckBox)sender).Checked)
             {
