@@ -21,8 +21,6 @@ namespace LAN_802._1x_configurator
         Localizator localizator = new Localizator();
 
 
-        private System.Threading.Thread thread;
-
         private ProgressBox statusBox;
 
         public Form1(string language)
@@ -118,10 +116,10 @@ namespace LAN_802._1x_configurator
                         MatchCollection matches = Regex.Matches(lines[i], @"([\S]( |))+");
                         if (matches.Count >= 4)
                         {
-                            string admin = matches[0].Groups[0].Value.Trim();
-                            string state = matches[1].Groups[0].Value.Trim();
-                            string type = matches[2].Groups[0].Value.Trim();
-                            string name = matches[3].Groups[0].Value.Trim();
+                            string admin = matches[0].Value.Trim();
+                            string state = matches[1].Value.Trim();
+                            string type = matches[2].Value.Trim();
+                            string name = matches[3].Value.Trim();
 
                             // Slot 0 holds the name and slot 1 the admin state; runSettings reads
                             // the state from slot 1 and compares it with "Enabled".
@@ -130,7 +128,7 @@ namespace LAN_802._1x_configurator
                     }
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception) { }
 
             return interfaces;
         }
@@ -294,7 +292,7 @@ namespace LAN_802._1x_configurator
 
                             }
 
-                            if (interfaceExists && enabled != false)
+                            if (interfaceExists && enabled)
                             {
                                 statusType = 2;
                                 statusTextKey = "statusOKInterface";
@@ -395,11 +393,11 @@ namespace LAN_802._1x_configurator
                             Thread.Sleep(3000);
 
                             // Stores the credentials for all users of the machine.
-                            string output2 = RunInCMD("netsh lan set eapuserdata filename=\"" + eapCredentialsPath + "\" allusers = yes interface=\"" + interfaceName + "\" && echo successfully");
+                            string credentialsResult = RunInCMD("netsh lan set eapuserdata filename=\"" + eapCredentialsPath + "\" allusers = yes interface=\"" + interfaceName + "\" && echo successfully");
 
                             statusType = 2;
                             statusTextKey = "statusOKEapCredentials";
-                            if (!output2.Contains("successfully"))
+                            if (!credentialsResult.Contains("successfully"))
                             {
                                 statusType = 3;
                                 statusTextKey = "statusFailEapCredentials";
