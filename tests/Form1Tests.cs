@@ -123,7 +123,7 @@ public class Form1Tests
     }
 
     [Fact]
-    public void AuthorLineOpensAbout()
+    public void CopyrightLineOpensAbout()
     {
         var form = Open("Enabled Connected Dedicated Ethernet");
         About about = null;

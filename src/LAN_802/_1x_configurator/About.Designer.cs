@@ -16,7 +16,7 @@ namespace LAN_802._1x_configurator
         private void InitializeComponent()
         {
             this.lb_title = new System.Windows.Forms.Label();
-            this.lb_author = new System.Windows.Forms.Label();
+            this.lb_copyright = new System.Windows.Forms.Label();
             this.btn_ok = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
@@ -30,14 +30,14 @@ namespace LAN_802._1x_configurator
             this.lb_title.TabIndex = 0;
             this.lb_title.Text = "LAN authentication configurator";
             // 
-            // lb_author
+            // lb_copyright
             // 
-            this.lb_author.AutoSize = true;
-            this.lb_author.Location = new System.Drawing.Point(12, 45);
-            this.lb_author.Name = "lb_author";
-            this.lb_author.Size = new System.Drawing.Size(211, 13);
-            this.lb_author.TabIndex = 1;
-            this.lb_author.Text = "© zendavik 2019, v. 1.1.2, www.zendavik.example";
+            this.lb_copyright.AutoSize = true;
+            this.lb_copyright.Location = new System.Drawing.Point(12, 45);
+            this.lb_copyright.Name = "lb_copyright";
+            this.lb_copyright.Size = new System.Drawing.Size(211, 13);
+            this.lb_copyright.TabIndex = 1;
+            this.lb_copyright.Text = "© zendavik 2019, v. 1.1.2, www.zendavik.example";
             // 
             // btn_ok
             // 
@@ -56,7 +56,7 @@ namespace LAN_802._1x_configurator
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(284, 110);
             this.Controls.Add(this.lb_title);
-            this.Controls.Add(this.lb_author);
+            this.Controls.Add(this.lb_copyright);
             this.Controls.Add(this.btn_ok);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
@@ -71,7 +71,7 @@ namespace LAN_802._1x_configurator
         }
 
         private System.Windows.Forms.Label lb_title;
-        private System.Windows.Forms.Label lb_author;
+        private System.Windows.Forms.Label lb_copyright;
         private System.Windows.Forms.Button btn_ok;
     }
 }
